@@ -1,5 +1,4 @@
 using System;
-using System.Buffers.Binary;
 using System.Globalization;
 using System.IO;
 using ReadShapefile;
@@ -16,16 +15,16 @@ public class ShapeFileTests
 		double[] points = { 12.5, 49.25, -3.75, 50, 16, 48.125 };
 		using (BinaryWriter writer = new BinaryWriter(File.Create(input)))
 		{
-			writer.Write(BinaryPrimitives.ReverseEndianness(9994));
+			writer.Write(Utils.convertInt32(9994));
 			writer.Write(new byte[20]);
-			writer.Write(BinaryPrimitives.ReverseEndianness(50 + 14 * points.Length / 2));
+			writer.Write(Utils.convertInt32(50 + 14 * points.Length / 2));
 			writer.Write(1000);
 			writer.Write(1);
 			writer.Write(new byte[64]);
 			for (int i = 0; i < points.Length; i += 2)
 			{
-				writer.Write(BinaryPrimitives.ReverseEndianness(i / 2 + 1));
-				writer.Write(BinaryPrimitives.ReverseEndianness(10));
+				writer.Write(Utils.convertInt32(i / 2 + 1));
+				writer.Write(Utils.convertInt32(10));
 				writer.Write(1);
 				writer.Write(points[i]);
 				writer.Write(points[i + 1]);
