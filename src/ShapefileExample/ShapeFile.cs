@@ -39,7 +39,7 @@ namespace ReadShapefile
 			double mmax = binaryReader.ReadDouble();
           try
 		  {
-           for ( int i=0; i<10;i++)
+           for ( int i=0; fileStream.Position < fileStream.Length;i++)
 			{
               int fileNumber = binaryReader.ReadInt32();
               int contentLength = binaryReader.ReadInt32();

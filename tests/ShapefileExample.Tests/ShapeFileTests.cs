@@ -12,7 +12,7 @@ public class ShapeFileTests
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		string dir = Directory.CreateTempSubdirectory().FullName;
 		string input = Path.Combine(dir, "LETISTE.SHP");
-		double[] points = { 12.5, 49.25, -3.75, 50, 16, 48.125 };
+		double[] points = { 12.5, 49.25, -3.75, 50, 16, 48.125, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
 		using (BinaryWriter writer = new BinaryWriter(File.Create(input)))
 		{
 			writer.Write(Utils.convertInt32(9994));
@@ -33,7 +33,7 @@ public class ShapeFileTests
 
 		new ShapeFile().convertToCSV(input, input + ".CSV");
 
-		Assert.Equal(new[] { "12.5;49.25", "-3.75;50", "16;48.125" }, File.ReadAllLines(input + ".CSV"));
+		Assert.Equal(new[] { "12.5;49.25", "-3.75;50", "16;48.125", "4;5", "6;7", "8;9", "10;11", "12;13", "14;15", "16;17", "18;19" }, File.ReadAllLines(input + ".CSV"));
 	}
 
 	[Fact]
