@@ -24,11 +24,12 @@ namespace ReadShapefile
 		
 		   //read the header information
            int code = binaryReader.ReadInt32( );
+		   //skip five unused fields and the file length
 		   for ( int i = 0; i < 6; i++ ) { 
 	     		int unused = binaryReader.ReadInt32( );
 			}
-			int length = binaryReader.ReadInt32( );
-			int version = binaryReader.ReadInt32();
+			int version = binaryReader.ReadInt32( );
+			int fileShapeType = binaryReader.ReadInt32();
 			double xmin = binaryReader.ReadDouble();
 			double ymin = binaryReader.ReadDouble();
 			double xmax = binaryReader.ReadDouble();
@@ -41,7 +42,7 @@ namespace ReadShapefile
 		  {
            for ( int i=0; fileStream.Position < fileStream.Length;i++)
 			{
-              int fileNumber = binaryReader.ReadInt32();
+              int recordNumber = binaryReader.ReadInt32();
               int contentLength = binaryReader.ReadInt32();
               int shapeType = binaryReader.ReadInt32();
                
