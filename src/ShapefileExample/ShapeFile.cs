@@ -20,7 +20,7 @@ namespace ReadShapefile
 		   BinaryReader binaryReader = new BinaryReader(fileStream);
 		
 		   FileStream fileStreamOut = new FileStream(output, FileMode.Create);
-		   StreamWriter binaryWriter = new StreamWriter(fileStreamOut);
+		   StreamWriter streamWriter = new StreamWriter(fileStreamOut);
 		
 		   //read the header information
            int code = binaryReader.ReadInt32( );
@@ -48,7 +48,7 @@ namespace ReadShapefile
                
 				  double x = binaryReader.ReadDouble();
 				  double y = binaryReader.ReadDouble();
-				  binaryWriter.WriteLine(x.ToString() + ";" + y.ToString());
+				  streamWriter.WriteLine(x.ToString() + ";" + y.ToString());
 			}
 		   }
 		   catch(EndOfStreamException)
@@ -57,7 +57,7 @@ namespace ReadShapefile
 		   finally
 		   {
 			  binaryReader.Close();
-		      binaryWriter.Close();
+		      streamWriter.Close();
 		   }
 		}
 		
