@@ -40,7 +40,7 @@ namespace ReadShapefile
 			double mmax = binaryReader.ReadDouble();
           try
 		  {
-           for ( int i=0; fileStream.Position < fileStream.Length;i++)
+           while (fileStream.Position < fileStream.Length)
 			{
               int recordNumber = binaryReader.ReadInt32();
               int contentLength = binaryReader.ReadInt32();
